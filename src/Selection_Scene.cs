@@ -1,0 +1,209 @@
+using UnityEngine;
+
+using System.Collections;
+
+
+public class Selection_Scene : MonoBehaviour
+{
+	public GameObject Pool1;
+	public GameObject Pool2;
+	public GameObject Pool3;
+	public GameObject Pool4;
+	public int counter;
+	public GameObject Next;
+	public GameObject Back;
+	public GameObject Showerparticles;
+	public GameObject ShowerSound;
+	public GameObject MoveSound;
+	public GameObject Nextscene;
+
+	void Start () 
+	{
+		// When the board arrives, movetext1 starts its endless rocking.
+		iTween.MoveTo(GameObject.Find("Board"),iTween.Hash("y",2.49f,"time",1.3f,"easetype",iTween.EaseType.linear,"delay",0.23f,"oncomplete","movetext1","oncompletetarget",this.gameObject));
+		GameObject.Find ("Waterparticles").particleSystem.renderer.sortingOrder = 10;
+		iTween.MoveTo(GameObject.Find("Next"),iTween.Hash("y",1.52f,"time",1.3f,"easetype",iTween.EaseType.linear,"delay",0.13f));
+		iTween.MoveTo(GameObject.Find("Back"),iTween.Hash("y",-1.26f,"time",1.3f,"easetype",iTween.EaseType.linear,"delay",0.23f));
+	
+	}
+	
+	void movetext1 () 
+	{
+		iTween.RotateTo(GameObject.Find("Board"),iTween.Hash("z",2f,"time",2f,"looptype",iTween.LoopType.pingPong,"easetype",iTween.EaseType.linear));
+	}
+	
+	/// <summary>
+	/// The tweens start after a 0.5 s delay, so the sound lands 0.1 s into the slide; the shower
+	/// stops at 2.7 s, before the 4.0 s slide ends.
+	/// </summary>
+	IEnumerator Soundss()
+	{
+		yield return new WaitForSeconds (0.6f);
+		MoveSound.audio.Play ();
+		Showerparticles.particleSystem.Play ();
+		yield return new WaitForSeconds (2.1f);
+		Showerparticles.particleSystem.Stop ();
+		
+	}
+
+	
+	void NextAction()
+	{
+		// Next stays disabled until the incoming pool's oncomplete callback runs, so the counter
+		// cannot advance while a slide is still playing.
+		counter++;
+		Next.GetComponent<tk2dButton>().enabled = false;
+		if (counter==1){
+		iTween.MoveTo(Pool1,iTween.Hash("x",-9.17f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
+		// iTween finds callbacks by their string name; renaming a playparticles method without
+		// updating these strings stops the buttons being re-enabled.
+		iTween.MoveTo(Pool2,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles","oncompletetarget",this.gameObject));
+		StartCoroutine (Soundss());}
+		if (counter==2){
+			iTween.MoveTo(Pool2,iTween.Hash("x",-9.17f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
+			iTween.MoveTo(Pool3,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles1","oncompletetarget",this.gameObject));
+			StartCoroutine (Soundss());
+		}
+		if (counter==3){
+			iTween.MoveTo(Pool3,iTween.Hash("x",-9.17f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
+			iTween.MoveTo(Pool4,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles221","oncompletetarget",this.gameObject));
+			StartCoroutine (Soundss());
+		}
+		if (counter==4){
+			iTween.MoveTo(Pool4,iTween.Hash("x",-9.17f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
+			iTween.MoveTo(Pool1,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles223","oncompletetarget",this.gameObject));
+			StartCoroutine (Soundss());
+		}
+
+	}
+	void playparticles1()
+	{
+		// 200 draws the shower above the water particles set to 10 in Start.
+		Showerparticles.particleSystem.renderer.sortingOrder = 200;
+		Pool2.transform.localPosition = new Vector2 (8.97f,-0.07f);
+		ShowerSound.audio.Play ();
+		Next.GetComponent<tk2dButton>().enabled = true;
+	}
+	
+	void playparticles221()
+	{
+		Showerparticles.particleSystem.renderer.sortingOrder = 200;
+		Pool3.transform.localPosition = new Vector2 (8.97f,-0.07f);
+		ShowerSound.audio.Play ();
+		Next.GetComponent<tk2dButton>().enabled = true;
+	}
+	
+	void playparticles223()
+	{
+		Showerparticles.particleSystem.renderer.sortingOrder = 200;
+		Pool4.transform.localPosition = new Vector2 (8.97f,-0.07f);
+		ShowerSound.audio.Play ();
+		Next.GetComponent<tk2dButton>().enabled = true;
+		// Reset after the fourth step, so the next press gives counter 1 again and the cycle
+		// restarts with Pool1 leaving.
+		counter = 0;
+	}
+	
+	void playparticles11()
+	{
+		Showerparticles.particleSystem.renderer.sortingOrder = 200;
+		Pool3.transform.localPosition = new Vector2 (8.97f,-0.07f);
+		ShowerSound.audio.Play ();
+		Back.GetComponent<tk2dButton>().enabled = true;
+	}
+	
+	void playparticles123()
+	{
+		Showerparticles.particleSystem.renderer.sortingOrder = 200;
+		Pool4.transform.localPosition = new Vector2 (8.97f,-0.07f);
+		ShowerSound.audio.Play ();
+		Back.GetComponent<tk2dButton>().enabled = true;
+	}
+	void playparticles()
+	{
+		Showerparticles.particleSystem.renderer.sortingOrder = 200;
+		// Parks the pool that just slid off to the left back on the right at x 8.97, so it can
+		// slide in to the centre at x 0.94 on a later step.
+		Pool1.transform.localPosition = new Vector2 (8.97f,-0.07f);
+		ShowerSound.audio.Play ();
+		Next.GetComponent<tk2dButton>().enabled = true;
+	}
+
+	/// <summary>
+	/// Backward slides use x -8.17 and take 1.5 s, quicker than the 3.5 s forward slides.
+	/// </summary>
+	void BackAction()
+	{
+		counter--;
+		Back.GetComponent<tk2dButton>().enabled = false;
+		if (counter==2){
+			iTween.MoveTo(Pool4,iTween.Hash("x",-8.17f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
+			iTween.MoveTo(Pool3,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles123","oncompletetarget",this.gameObject));
+			StartCoroutine (Soundss());
+		}
+		if (counter==1){
+			iTween.MoveTo(Pool3,iTween.Hash("x",-8.17f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
+			iTween.MoveTo(Pool2,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles11","oncompletetarget",this.gameObject));
+			StartCoroutine (Soundss());
+		}
+		if (counter==0){
+			iTween.MoveTo(Pool2,iTween.Hash("x",-8.17f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
+			iTween.MoveTo(Pool1,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles12","oncompletetarget",this.gameObject));
+			StartCoroutine (Soundss());
+		}
+	}
+
+	void playparticles12()
+	{
+		Showerparticles.particleSystem.renderer.sortingOrder = 200;
+		Pool2.transform.localPosition = new Vector2 (8.97f,-0.07f);
+		ShowerSound.audio.Play ();
+		// Back stays disabled here because counter is 0 at the first pool.
+		Back.GetComponent<tk2dButton>().enabled = false;
+		Next.GetComponent<tk2dButton>().enabled = true;
+	}
+	
+	void Ship1Action()
+	{
+		Nextscene.audio.Play ();
+		GameManager.Instance.i_selectedChar = 1;
+		StartCoroutine (delays ());
+	}
+	
+	void Ship2Action()
+	{
+		GameManager.Instance.i_selectedChar = 2;
+		Nextscene.audio.Play ();
+		StartCoroutine (delays ());
+	}
+	
+	void Ship3Action()
+	{
+		GameManager.Instance.i_selectedChar = 3;
+		Nextscene.audio.Play ();
+		StartCoroutine (delays ());
+	}
+	
+	void Ship4Action()
+	{
+		GameManager.Instance.i_selectedChar = 4;
+		Nextscene.audio.Play ();
+
+		StartCoroutine (delays ());
+	}
+	
+	void Back_buttonAction()
+	{
+		Application.LoadLevel (0);
+	}
+
+	/// <summary>
+	/// The half-second wait lets the selection sound start before scene 2 loads.
+	/// </summary>
+	IEnumerator delays()
+	{
+		yield return new WaitForSeconds(0.5f);
+		Application.LoadLevel (2);
+
+	}
+}
