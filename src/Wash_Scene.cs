@@ -43,7 +43,7 @@ public class Wash_Scene : MonoBehaviour
         GameManager.Instance.check9 = false;
         GameManager.Instance.check10 = false;
         GameManager.Instance.check11 = false;
-
+        GameManager.Instance.check12 = false;
         GameManager.Instance.check13 = false;
         GameManager.Instance.check14 = false;
         GameManager.Instance.check15 = false;
@@ -62,10 +62,6 @@ public class Wash_Scene : MonoBehaviour
         GameManager.Instance.check28 = false;
         GameManager.Instance.check29 = false;
         #endregion
-
-        // This sets the ship number to 4, so only the ship-4 branches in Start and in the later
-        // per-ship methods run in this scene.
-        GameManager.Instance.i_selectedChar=4;
 
 
         // Each ship branch shows its own hull by making it opaque, then moves, rescales and
@@ -557,7 +553,7 @@ public class Wash_Scene : MonoBehaviour
 			iTween.MoveTo(GameObject.Find("newtyre"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","tyresdrag","oncompletetarget",this.gameObject));
 		}
 	}
-	void Tyre2()
+	void Tyre2Action()
 	{
 		iTween.Stop(GameObject.Find("Tyre2"));
 		GameObject.Find("Tyre2").GetComponent<tk2dButton>().enabled=false;
