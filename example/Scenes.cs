@@ -85,10 +85,10 @@ public static class Scenes
 		Scale ("glass13", 0f);
 		Alpha ("Ship1 Ship2 Ship3 Ship4 Soaplayer Soaplayer1 Soaplayer2 Soaplayer3 Waterlayer121 Arrow Arrows Arrows1 Arrow3 Arrow4 Arrow5 Arrow6", 0f);
 		GameObject.Find ("Cap").transform.localRotation = Quaternion.Euler (0f, 0f, 30f);
-		foreach (string name in "picktool Drill DrillMachine".Split (' '))
+		foreach (string name in "picktool Drill DrillMachine".Split (' ')) {
 			GameObject.Find (name).AddComponent<CollisionScript123> ();
-		foreach (string name in "picktool Drill DrillMachine".Split (' '))
 			Collider (name, 0.4f, true);
+		}
 		foreach (string name in "Garbage Garbage1 Garbage2 Garbage3 Crack1 Cracks1 Cracks3".Split (' '))
 			Collider (name, 0.5f, !name.StartsWith ("Cracks"));
 		foreach (string name in "Mango Banana Apple Cherry Choclate Cream1 Strawbery Sugar Milk Milk1 Jug DrillMachine".Split (' '))

@@ -13,16 +13,6 @@ namespace UnityEngine
 			this.y = y;
 		}
 
-		public static Vector2 operator + (Vector2 a, Vector2 b)
-		{
-			return new Vector2 (a.x + b.x, a.y + b.y);
-		}
-
-		public static Vector2 operator - (Vector2 a, Vector2 b)
-		{
-			return new Vector2 (a.x - b.x, a.y - b.y);
-		}
-
 		public static implicit operator Vector3 (Vector2 v)
 		{
 			return new Vector3 (v.x, v.y, 0f);
@@ -31,11 +21,6 @@ namespace UnityEngine
 		public static implicit operator Vector2 (Vector3 v)
 		{
 			return new Vector2 (v.x, v.y);
-		}
-
-		public override string ToString ()
-		{
-			return string.Format (System.Globalization.CultureInfo.InvariantCulture, "({0:0.###}, {1:0.###})", x, y);
 		}
 	}
 
