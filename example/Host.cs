@@ -17,7 +17,7 @@ public static class Host
 		Player.LoadLevel (1);
 	}
 
-	/// <summary>Runs one command line; a wrong command or name prints a one-line error.</summary>
+	/// <summary>Runs one command line; a wrong command or name prints a one-line error, a tap or press out of the camera's view prints so.</summary>
 	public static void Run (string line)
 	{
 		string[] w = line.Split (new char[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
@@ -26,6 +26,8 @@ public static class Host
 		try {
 			switch (w [0]) {
 			case "tap":
+				if (!InSight (w [1]))
+					break;
 				tk2dButton button = Find (w [1]).GetComponent<tk2dButton> ();
 				if (button == null)
 					Console.WriteLine ("error: " + w [1] + " is no button");
@@ -34,6 +36,8 @@ public static class Host
 				Player.RunFrames (1);
 				break;
 			case "press":
+				if (!InSight (w [1]))
+					break;
 				Player.Press (Find (w [1]));
 				Player.RunFrames (1);
 				break;
@@ -68,6 +72,19 @@ public static class Host
 		if (go == null)
 			throw new ArgumentException ("no object named " + name);
 		return go;
+	}
+
+	/// <summary>
+	/// Whether the default 2D camera (orthographic size 5 at 16:9) shows the object of that name; if not,
+	/// or if the loaded scene has none, says so.
+	/// </summary>
+	static bool InSight (string name)
+	{
+		GameObject go = GameObject.Find (name);
+		if (go != null && Math.Abs (go.transform.position.x) <= 8.89f && Math.Abs (go.transform.position.y) <= 5f)
+			return true;
+		Console.WriteLine (name + " is out of sight");
+		return false;
 	}
 
 	static float Number (string text)

@@ -71,7 +71,7 @@ public class DecorationTests
 	public void HomeLoadsTheTitle ()
 	{
 		Start (4);
-		Play ("wait 0.1", "tap Home_Button");
+		Play ("wait 2", "tap Button_1", "tap Button_2", "tap Button_3", "wait 1.5", "tap Next_button", "wait 1.6", "tap Home_Button");
 		Assert.Equal (0, Application.loadedLevel);
 	}
 
@@ -88,10 +88,13 @@ public class DecorationTests
 		Assert.Equal ("flag (4)", Sprite ("Flag"));
 	}
 
-	/// <summary>Chooses the ship, collects the tools, washes and decorates it.</summary>
+	/// <summary>Slides the ship's pool in, chooses the ship, collects the tools, washes and decorates it.</summary>
 	static void PlayRound (int ship)
 	{
-		Play ("wait 2", "tap Ship" + ship, "wait 0.6", "tap T9", "tap Soap", "tap tyre", "tap Brush1", "wait 0.1",
+		Play ("wait 2");
+		for (int i = 1; i < ship; i++)
+			Play ("tap Next", "wait 4.2");
+		Play ("tap Ship" + ship, "wait 0.6", "tap T9", "tap Soap", "tap tyre", "tap Brush1", "wait 0.1",
 			"tap T2", "tap T3", "tap T4", "tap T12", "wait 1", "tap next_button", "wait 2.5");
 		foreach (string[] step in WashSteps)
 			Play (step);

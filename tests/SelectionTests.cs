@@ -60,8 +60,8 @@ public class SelectionTests
 	public void ChoosingAShipKeepsItPlaysTheSoundAndLoadsTheCollectionHalfASecondLater ()
 	{
 		Start (1, ship: 0);
-		Play ("wait 1.6", "tap Ship3");
-		Assert.Equal (3, GameManager.Instance.i_selectedChar);
+		Play ("wait 1.6", "tap Ship1");
+		Assert.Equal (1, GameManager.Instance.i_selectedChar);
 		Assert.True (Playing ("Nextscene"));
 		Play ("wait 0.4");
 		Assert.Equal (1, Application.loadedLevel);

@@ -210,9 +210,13 @@ public class WashTests
 	}
 
 	[Fact]
-	public void NextbtnLoadsTheDecorationScene ()
+	public void NextbtnIsOutOfSightUntilTheFlagIsChosenThenLoadsTheDecorationScene ()
 	{
-		Wash (9);
+		Wash (0);
+		Assert.Contains ("Nextbtn is out of sight", Output ("tap Nextbtn"));
+		Assert.Equal (3, Application.loadedLevel);
+		foreach (string[] step in WashSteps)
+			Play (step);
 		Play ("tap Nextbtn");
 		Assert.Equal (4, Application.loadedLevel);
 	}
