@@ -26,9 +26,10 @@ public static class Host
 		try {
 			switch (w [0]) {
 			case "tap":
-				if (!InSight (w [1]))
+				GameObject tapped = Seen (w [1]);
+				if (tapped == null)
 					break;
-				tk2dButton button = Find (w [1]).GetComponent<tk2dButton> ();
+				tk2dButton button = tapped.GetComponent<tk2dButton> ();
 				if (button == null)
 					Console.WriteLine ("error: " + w [1] + " is no button");
 				else if (!button.Click ())
@@ -36,9 +37,10 @@ public static class Host
 				Player.RunFrames (1);
 				break;
 			case "press":
-				if (!InSight (w [1]))
+				GameObject pressed = Seen (w [1]);
+				if (pressed == null)
 					break;
-				Player.Press (Find (w [1]));
+				Player.Press (pressed);
 				Player.RunFrames (1);
 				break;
 			case "move":
@@ -75,16 +77,16 @@ public static class Host
 	}
 
 	/// <summary>
-	/// Whether the default 2D camera (orthographic size 5 at 16:9) shows the object of that name; if not,
-	/// or if the loaded scene has none, says so.
+	/// The object of that name if the default 2D camera (orthographic size 5 at 16:9) shows it; if not,
+	/// or if the loaded scene has none, says so and gives null.
 	/// </summary>
-	static bool InSight (string name)
+	static GameObject Seen (string name)
 	{
 		GameObject go = GameObject.Find (name);
 		if (go != null && Math.Abs (go.transform.position.x) <= 8.89f && Math.Abs (go.transform.position.y) <= 5f)
-			return true;
+			return go;
 		Console.WriteLine (name + " is out of sight");
-		return false;
+		return null;
 	}
 
 	static float Number (string text)

@@ -47,7 +47,8 @@ public class CollectionTests
 	public void NextButtonLoadsTheWashScene ()
 	{
 		Start (2);
-		Play ("wait 0.1", "tap T9", "tap Soap", "tap tyre", "tap Brush1", "wait 0.1", "tap T2", "tap T3", "tap T4", "tap T12", "wait 1", "tap next_button");
+		Play ("wait 0.1");
+		Play (CollectSteps);
 		Assert.Equal (3, Application.loadedLevel);
 	}
 }

@@ -4,6 +4,9 @@ using static Game;
 
 public class DecorationTests
 {
+	/// <summary>From the scene's start, one piece of each decoration, until the Next_button is in.</summary>
+	static readonly string[] Decorate = { "wait 2", "tap Button_1", "tap Button_2", "tap Button_3", "wait 1.5" };
+
 	[Fact]
 	public void StartAsksForTheAdShowsTheFlagAndTheShipThenSwitchesTheButtonsOn ()
 	{
@@ -55,7 +58,8 @@ public class DecorationTests
 	public void NextButtonBringsHomeAndReplayAndTheCelebrationRepeats ()
 	{
 		Start (4);
-		Play ("wait 2", "tap Button_1", "tap Button_2", "tap Button_3", "wait 1.5", "tap Next_button", "wait 1.6");
+		Play (Decorate);
+		Play ("tap Next_button", "wait 1.6");
 		Assert.Equal (-9.16f, Position ("Button_1").x, 3);
 		Assert.Equal (-2.7878f, Position ("Home_Button").y, 3);
 		Assert.Equal (-2.79f, Position ("Replay_Button").y, 3);
@@ -71,7 +75,8 @@ public class DecorationTests
 	public void HomeLoadsTheTitle ()
 	{
 		Start (4);
-		Play ("wait 2", "tap Button_1", "tap Button_2", "tap Button_3", "wait 1.5", "tap Next_button", "wait 1.6", "tap Home_Button");
+		Play (Decorate);
+		Play ("tap Next_button", "wait 1.6", "tap Home_Button");
 		Assert.Equal (0, Application.loadedLevel);
 	}
 
@@ -94,11 +99,13 @@ public class DecorationTests
 		Play ("wait 2");
 		for (int i = 1; i < ship; i++)
 			Play ("tap Next", "wait 4.2");
-		Play ("tap Ship" + ship, "wait 0.6", "tap T9", "tap Soap", "tap tyre", "tap Brush1", "wait 0.1",
-			"tap T2", "tap T3", "tap T4", "tap T12", "wait 1", "tap next_button", "wait 2.5");
+		Play ("tap Ship" + ship, "wait 0.6");
+		Play (CollectSteps);
+		Play ("wait 2.5");
 		foreach (string[] step in WashSteps)
 			Play (step);
-		Play ("tap Nextbtn", "wait 2", "tap Button_1", "tap Button_2", "tap Button_3", "wait 1.5");
+		Play ("tap Nextbtn");
+		Play (Decorate);
 		Assert.Equal (4.3449f, Position ("Next_button").x, 3);
 		Play ("tap Next_button", "wait 2");
 	}

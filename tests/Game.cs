@@ -8,6 +8,11 @@ using Xunit;
 /// <summary>Starts a level the way the example does and plays typed commands on it.</summary>
 static class Game
 {
+	/// <summary>The collection, from the scene's start to the next_button tap.</summary>
+	public static readonly string[] CollectSteps = {
+		"tap T9", "tap Soap", "tap tyre", "tap Brush1", "wait 0.1", "tap T2", "tap T3", "tap T4", "tap T12", "wait 1", "tap next_button"
+	};
+
 	/// <summary>The wash steps in order, as a player types them (garbage for ships 1, 2 and 4).</summary>
 	public static readonly string[][] WashSteps = {
 		new[] { "tap Button_1", "wait 1.5", "press picktool", "move 1.656 -0.004", "release", "wait 2",
