@@ -8,6 +8,7 @@ using UnityEngine.UI;
 /// Once all three have been used, the next button comes in and starts the celebration.
 /// </summary>
 public class Decoration_Scene : MonoBehaviour {
+	bool nextShown;
 	void Start () {
 				ShowAds.Instance.ShowChartboost ();
 				// haircounter 1 to 5 picks sprite "flag (1)" to "flag (5)". Any other value keeps
@@ -161,9 +162,10 @@ public class Decoration_Scene : MonoBehaviour {
 		} 
 		void Update ()
 		{
-				// This is true on every frame once all three decorations are chosen, so the tween
-				// call repeats each frame.
-				if (GameManager.Instance.Test3 && GameManager.Instance.Test2 && GameManager.Instance.Test1) {
+				// Once all three decorations are chosen the Next button is brought in, once only, so
+				// that the slide-off in particlessounds is not pulled back.
+				if (!nextShown && GameManager.Instance.Test3 && GameManager.Instance.Test2 && GameManager.Instance.Test1) {
+						nextShown = true;
 						iTween.MoveTo (GameObject.Find ("Next_button"), iTween.Hash ("x", 4.344948f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
 				}
 		}
@@ -173,6 +175,7 @@ public class Decoration_Scene : MonoBehaviour {
 		/// </summary>
 		void Next_buttonAction ()
 		{
+				GameObject.Find ("Next_button").GetComponent<tk2dButton> ().enabled = false;
 				iTween.MoveTo (GameObject.Find ("Button_1"), iTween.Hash ("x", -9.16f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
 				iTween.MoveTo (GameObject.Find ("Button_2"), iTween.Hash ("x", -9.16f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.6f));
 				iTween.MoveTo (GameObject.Find ("Button_3"), iTween.Hash ("x", -9.16f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.1f));

@@ -55,7 +55,7 @@ public class DecorationTests
 	}
 
 	[Fact]
-	public void NextButtonBringsHomeAndReplayAndTheCelebrationRepeats ()
+	public void NextButtonLeavesBringsHomeAndReplayAndTheCelebrationRepeats ()
 	{
 		Start (4);
 		Play (Decorate);
@@ -69,6 +69,7 @@ public class DecorationTests
 		Assert.False (Playing ("finalsounds"));
 		Play ("wait 0.2");
 		Assert.True (Playing ("finalsounds"));
+		Assert.Equal (9.3449f, Position ("Next_button").x, 3);
 	}
 
 	[Fact]
