@@ -31,7 +31,7 @@ public static class Scenes
 
 	static void Selection ()
 	{
-		Build<Selection_Scene> ("Board Waterparticles Next Back Pool1 Pool2 Pool3 Pool4 Showerparticles ShowerSound MoveSound Nextscene", "");
+		Build<Selection_Scene> ("Board Waterparticles Next Back Pool1 Pool2 Pool3 Pool4 Showerparticles ShowerSound MoveSound Nextscene", "Back");
 		Place ("Board 0 7, Next 7.2 -6, Back -7.2 -6, Pool1 0.94 -0.07, Pool2 8.97 -0.07, Pool3 8.97 -0.07, Pool4 8.97 -0.07, Back_button -7.5 4");
 		// Each ship stands in its pool and slides with it.
 		for (int i = 1; i <= 4; i++) {

@@ -49,10 +49,11 @@ public class Selection_Scene : MonoBehaviour
 	
 	void NextAction()
 	{
-		// Next stays disabled until the incoming pool's oncomplete callback runs, so the counter
-		// cannot advance while a slide is still playing.
+		// Next and Back stay disabled until the incoming pool's oncomplete callback runs, so the
+		// counter cannot change while a slide is still playing.
 		counter++;
 		Next.GetComponent<tk2dButton>().enabled = false;
+		Back.GetComponent<tk2dButton>().enabled = false;
 		if (counter==1){
 		iTween.MoveTo(Pool1,iTween.Hash("x",-9.17f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
 		// iTween finds callbacks by their string name; renaming a playparticles method without
@@ -83,6 +84,7 @@ public class Selection_Scene : MonoBehaviour
 		Pool2.transform.localPosition = new Vector2 (8.97f,-0.07f);
 		ShowerSound.audio.Play ();
 		Next.GetComponent<tk2dButton>().enabled = true;
+		Back.GetComponent<tk2dButton>().enabled = true;
 	}
 	
 	void playparticles221()
@@ -91,6 +93,7 @@ public class Selection_Scene : MonoBehaviour
 		Pool3.transform.localPosition = new Vector2 (8.97f,-0.07f);
 		ShowerSound.audio.Play ();
 		Next.GetComponent<tk2dButton>().enabled = true;
+		Back.GetComponent<tk2dButton>().enabled = true;
 	}
 	
 	void playparticles223()
@@ -100,7 +103,7 @@ public class Selection_Scene : MonoBehaviour
 		ShowerSound.audio.Play ();
 		Next.GetComponent<tk2dButton>().enabled = true;
 		// Reset after the fourth step, so the next press gives counter 1 again and the cycle
-		// restarts with Pool1 leaving.
+		// restarts with Pool1 leaving. Back stays disabled, as at the first pool.
 		counter = 0;
 	}
 	
@@ -110,6 +113,7 @@ public class Selection_Scene : MonoBehaviour
 		Pool3.transform.localPosition = new Vector2 (8.97f,-0.07f);
 		ShowerSound.audio.Play ();
 		Back.GetComponent<tk2dButton>().enabled = true;
+		Next.GetComponent<tk2dButton>().enabled = true;
 	}
 	
 	void playparticles123()
@@ -118,6 +122,7 @@ public class Selection_Scene : MonoBehaviour
 		Pool4.transform.localPosition = new Vector2 (8.97f,-0.07f);
 		ShowerSound.audio.Play ();
 		Back.GetComponent<tk2dButton>().enabled = true;
+		Next.GetComponent<tk2dButton>().enabled = true;
 	}
 	void playparticles()
 	{
@@ -127,6 +132,7 @@ public class Selection_Scene : MonoBehaviour
 		Pool1.transform.localPosition = new Vector2 (8.97f,-0.07f);
 		ShowerSound.audio.Play ();
 		Next.GetComponent<tk2dButton>().enabled = true;
+		Back.GetComponent<tk2dButton>().enabled = true;
 	}
 
 	/// <summary>
@@ -136,6 +142,7 @@ public class Selection_Scene : MonoBehaviour
 	{
 		counter--;
 		Back.GetComponent<tk2dButton>().enabled = false;
+		Next.GetComponent<tk2dButton>().enabled = false;
 		if (counter==2){
 			iTween.MoveTo(Pool4,iTween.Hash("x",-8.17f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
 			iTween.MoveTo(Pool3,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles123","oncompletetarget",this.gameObject));

@@ -30,22 +30,27 @@ public class SelectionTests
 		Assert.Equal (8.97f, Position ("Pool1").x, 3);
 		Assert.False (Playing ("Showerparticles"));
 		Assert.True (Playing ("ShowerSound"));
-		Assert.True (On ("Next"));
+		Assert.True (On ("Next") && On ("Back"));
 		Play ("tap Next", "wait 4.2", "tap Next", "wait 4.2");
 		Assert.Equal (0.94f, Position ("Pool4").x, 3);
 		Play ("tap Next", "wait 4.2");
 		Assert.Equal (0.94f, Position ("Pool1").x, 3);
 		Assert.Equal (8.97f, Position ("Pool4").x, 3);
+		Assert.False (On ("Back"));
 		Play ("tap Next", "wait 4.2");
 		Assert.Equal (0.94f, Position ("Pool2").x, 3);
 	}
 
 	[Fact]
-	public void BackSlidesBackOnePoolAndStaysOffAtTheFirst ()
+	public void BackSlidesBackOnePoolAndIsOffAtTheFirstAndWhileASlidePlays ()
 	{
 		Start (1);
-		Play ("wait 1.6", "tap Next", "wait 4.2", "tap Next", "wait 4.2", "tap Back");
+		Play ("wait 1.6");
 		Assert.False (On ("Back"));
+		Play ("tap Next", "wait 4.2", "tap Next");
+		Assert.False (On ("Back"));
+		Play ("wait 4.2", "tap Back");
+		Assert.False (On ("Back") || On ("Next"));
 		Play ("wait 2.2");
 		Assert.Equal (0.94f, Position ("Pool2").x, 3);
 		Assert.Equal (8.97f, Position ("Pool3").x, 3);
@@ -54,6 +59,8 @@ public class SelectionTests
 		Assert.Equal (0.94f, Position ("Pool1").x, 3);
 		Assert.False (On ("Back"));
 		Assert.True (On ("Next"));
+		Play ("tap Next", "wait 4.2");
+		Assert.True (On ("Back"));
 	}
 
 	[Fact]
