@@ -75,13 +75,12 @@ public class DDrag : MonoBehaviour
 				GameObject.Find ("PickingSound").audio.Play ();
 				
 			}
-			// Pipe keeps its ScaleBtnEffect12 on press, yet OnMouseUp adds another one each
-			// release.
 			if (gameObject.transform.name == "Pipe") 
 			{
 				iTween.Stop( GameObject.Find("Pipe"));
 				GameObject.Find("Pipe").transform.localScale=new Vector3(1.0f,1.0f,1.0f);
 				GameObject.Find ("PickingSound").audio.Play ();
+				Destroy (GameObject.Find("Pipe").GetComponent<ScaleBtnEffect12>());
 				
 			}
 			if (gameObject.transform.name == "Soap") 
@@ -433,16 +432,15 @@ public class DDrag : MonoBehaviour
 								Debug.Log("if");
 									GameObject.Find("Mud3").transform.GetComponent<tk2dSprite>().color= new Color(1.0f,1.0f,1.0f,GameObject.Find("Mud3").transform.GetComponent<tk2dSprite>().color.a-0.005f);
 								}
-								else if(GameObject.Find("Mud3").transform.GetComponent<tk2dSprite>().color.a<=0.1f)
+								else if(GameObject.Find("Mud3").transform.GetComponent<tk2dSprite>().color.a<=0.1f && GameObject.Find("Mud3").transform.GetComponent<tk2dSprite>().color.a>0f)
 								{
 									
 									
 									
 									GameObject.Find ("Mud3").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
 									
-									// Completion is repeated on every later frame the brush stays
-									// over a cleared layer, so the flag is set and
-									// movingfunction12 is called again each frame.
+									// Completion runs once: a cleared layer's alpha of 0 no longer
+									// takes this branch on later frames.
 									GameManager.Instance.check6=true;
 									
 									
@@ -487,7 +485,7 @@ public class DDrag : MonoBehaviour
 									Debug.Log("if");
 									GameObject.Find("Mud2").transform.GetComponent<tk2dSprite>().color= new Color(1.0f,1.0f,1.0f,GameObject.Find("Mud2").transform.GetComponent<tk2dSprite>().color.a-0.005f);
 								}
-								else if(GameObject.Find("Mud2").transform.GetComponent<tk2dSprite>().color.a<=0.1f)
+								else if(GameObject.Find("Mud2").transform.GetComponent<tk2dSprite>().color.a<=0.1f && GameObject.Find("Mud2").transform.GetComponent<tk2dSprite>().color.a>0f)
 								{
 									
 									
@@ -540,7 +538,7 @@ public class DDrag : MonoBehaviour
 									Debug.Log("if");
 									GameObject.Find("Mud1").transform.GetComponent<tk2dSprite>().color= new Color(1.0f,1.0f,1.0f,GameObject.Find("Mud1").transform.GetComponent<tk2dSprite>().color.a-0.005f);
 								}
-								else if(GameObject.Find("Mud1").transform.GetComponent<tk2dSprite>().color.a<=0.1f)
+								else if(GameObject.Find("Mud1").transform.GetComponent<tk2dSprite>().color.a<=0.1f && GameObject.Find("Mud1").transform.GetComponent<tk2dSprite>().color.a>0f)
 								{
 									GameObject.Find ("Mud1").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
 									
@@ -644,7 +642,7 @@ public class DDrag : MonoBehaviour
 												
 												// Soap completion sets check6, the same flag the
 												// brush, hose and towel set, and calls
-												// movingfunction123 but leaves DDrag on the soap.
+												// movingfunction123, which takes DDrag off the soap.
 												GameManager.Instance.check6=true;
 												GameObject.Find ("SoapParticles").particleSystem.Stop();
 												GameObject.Find ("SoapSound").audio.Stop();
@@ -1137,8 +1135,7 @@ public class DDrag : MonoBehaviour
 			if (gameObject.transform.name == "Sugar") 
 			{
 				iTween.Stop (GameObject.Find("Arrow1"));
-				// Releasing Sugar or Milk rescales Mango, not the released item.
-				GameObject.Find ("Mango").transform.localScale=new Vector3(0.7f,0.7f,0.7f);
+				GameObject.Find ("Sugar").transform.localScale=new Vector3(0.7f,0.7f,0.7f);
 				GameObject.Find ("Arrow5").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,1.0f);
 				GameObject.Find("Cream1").GetComponent<ScaleBtnEffect12>();
 				Destroy (GameObject.Find ("Arrow1").GetComponent<DownArrowEffect>());
@@ -1150,7 +1147,7 @@ public class DDrag : MonoBehaviour
 			if (gameObject.transform.name == "Milk") 
 			{
 				iTween.Stop (GameObject.Find("Arrow1"));
-				GameObject.Find ("Mango").transform.localScale=new Vector3(0.7f,0.7f,0.7f);
+				GameObject.Find ("Milk").transform.localScale=new Vector3(0.7f,0.7f,0.7f);
 				GameObject.Find ("Arrow2").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,1.0f);
 				GameObject.Find("Mango").GetComponent<ScaleBtnEffect12>();
 				Destroy (GameObject.Find ("Arrow1").GetComponent<DownArrowEffect>());

@@ -888,7 +888,8 @@ public class Wash_Scene : MonoBehaviour
 	{
 		// The flag bar drops in with a bounce to (0, -0.43). flagNAction then sends it back off to
 		// x = 9.
-		GameObject.Find("Button_8").GetComponent<tk2dButton>().enabled=true;
+		iTween.Stop(GameObject.Find("Button_8"));
+		GameObject.Find("Button_8").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("Button_8").transform.localScale=new Vector3(1,1,1);
 		iTween.MoveTo(GameObject.Find("flagbaar"), iTween.Hash("x", 0f,"y",-0.43f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
 	}
