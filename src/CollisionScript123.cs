@@ -66,7 +66,7 @@ public class CollisionScript123 : MonoBehaviour {
 			// later tweens.
 			GameObject.Find("Garbage").transform.parent = GameObject.Find("picktool").transform;
 
-			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().movingfunction();
+			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().garbagefunction();
 			
 		}
 		if(other.gameObject.name=="Garbage1")
@@ -87,7 +87,7 @@ public class CollisionScript123 : MonoBehaviour {
 			// are relative to the picker.
 			GameObject.Find("Garbage1").transform.localRotation = Quaternion.Euler(-8.537736f,18.55f,238.2f);
 			GameObject.Find("Garbage1").GetComponent<tk2dSprite>().SortingOrder=78;
-			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().movingfunction();
+			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().garbagefunction();
 			
 		}
 		if(other.gameObject.name=="Garbage2")
@@ -105,7 +105,7 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("picktool").transform.localPosition = new Vector2(-2.563257f,-1.810343f);
 			iTween.ShakeScale(GameObject.Find("picktool"),iTween.Hash("x", .1f,"y",.1f,"time",1f,"easetype",iTween.EaseType.linear,"delay",.2f));
 			GameObject.Find("Garbage2").transform.parent = GameObject.Find("picktool").transform;
-			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().movingfunction();
+			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().garbagefunction();
 			
 		}
 		
@@ -125,7 +125,7 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("Garbage3").transform.parent = GameObject.Find("picktool").transform;
 			GameObject.Find("Garbage3").transform.localRotation = Quaternion.Euler(-8.537736f,18.55f,238.2f);
 			GameObject.Find("Garbage3").GetComponent<tk2dSprite>().SortingOrder=78;
-			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().movingfunction();
+			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().garbagefunction();
 			
 		}
 		if(other.gameObject.name=="Crack1")
@@ -158,12 +158,12 @@ public class CollisionScript123 : MonoBehaviour {
 				GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color=new Color(1f,1f,1f,0f);
 				GameObject.Find("Arrow3").transform.localScale= new Vector3(0f,0f,0f);
 				iTween.ScaleTo(GameObject.Find("Cracks1"),iTween.Hash("x",0f, "y",0f, "time" ,2f, "easetype",iTween.EaseType.linear));
-				// Loops along path2 every 6 s. On each loop completion iTween calls addeffect123
+				// Loops along path2 every 6 s. On each loop completion iTween calls drillLooped
 				// on this object by name, so that method name must not change.
-				iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path2"),"time",6f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"oncomplete","addeffect123","oncompletetarget",gameObject));
+				iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path2"),"time",6f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"oncomplete","drillLooped","oncompletetarget",gameObject));
 
 				// Advances the scene right away while drilling continues in the background.
-				GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().nextfunctions();
+				GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().drillfunction();
 			}
 
 		if(other.gameObject.name=="Cracks3")
@@ -181,23 +181,23 @@ public class CollisionScript123 : MonoBehaviour {
 			GameObject.Find("DrillingSound").audio.Play();
 			GameObject.Find("Drill").transform.localPosition = new Vector2(2.620125f,-1.391598f);
 			iTween.ScaleTo(GameObject.Find("Cracks3"),iTween.Hash("x",0f, "y",0f, "time" ,2f, "easetype",iTween.EaseType.linear));
-			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path3"),"time",6f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"oncomplete","addeffect123","oncompletetarget",gameObject));
+			iTween.MoveTo(GameObject.Find("Drill"),iTween.Hash("path",iTweenPath.GetPath("path3"),"time",6f,"easeType",iTween.EaseType.linear,"looptype",iTween.LoopType.loop,"oncomplete","drillLooped","oncompletetarget",gameObject));
 			
-			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().nextfunctions();
+			GameObject.Find("Wash_Scene").GetComponent<Wash_Scene>().drillfunction();
 		}
 	}
 	void nextss()
 	{
 
 	}
-	 void addeffect123()
+	 void drillLooped()
 	{
-		// Invoke is by string name, so renaming stopdrilling1233 breaks this call. Because the
+		// Invoke is by string name, so renaming stopdrilling breaks this call. Because the
 		// path loops, each 6 s completion queues another call 1.3 s later.
-		Invoke("stopdrilling1233",1.3f);
+		Invoke("stopdrilling",1.3f);
 
 	}
-	void stopdrilling1233()
+	void stopdrilling()
 	{
 		// Returns the drill to its rest spot, ends particles and sound, and stops the looping
 		// path.

@@ -448,7 +448,7 @@ public class DDrag : MonoBehaviour
 									GameObject.Find("Brush").transform.localScale=new Vector3(1.0f,1.0f,1.0f);
 									Destroy (GameObject.Find ("Arrows1").GetComponent<DownArrowEffect>());
 									GameObject.Find ("Arrows1").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
-									GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().movingfunction12();
+									GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().brushfunction();
 
 								}
 								
@@ -501,7 +501,7 @@ public class DDrag : MonoBehaviour
 									Destroy (GameObject.Find ("Arrows").GetComponent<DownArrowEffect>());
 									
 									GameObject.Find ("Arrows").GetComponent<tk2dSprite>().color=new Color(1.0f,1.0f,1.0f,0.0f);
-									GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().movingfunction12();
+									GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().brushfunction();
 									
 								}
 								
@@ -547,7 +547,7 @@ public class DDrag : MonoBehaviour
 									GameObject.Find("Brush").transform.localScale=new Vector3(1.0f,1.0f,1.0f);
 									// Mud1 completion leaves its guide arrow alone; only Mud3 and
 									// Mud2 hide Arrows1 and Arrows.
-									GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().movingfunction12();
+									GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().brushfunction();
 									
 									
 								}
@@ -642,13 +642,13 @@ public class DDrag : MonoBehaviour
 												
 												// Soap completion sets check6, the same flag the
 												// brush, hose and towel set, and calls
-												// movingfunction123, which takes DDrag off the soap.
+												// soapfunction, which takes DDrag off the soap.
 												GameManager.Instance.check6=true;
 												GameObject.Find ("SoapParticles").particleSystem.Stop();
 												GameObject.Find ("SoapSound").audio.Stop();
 												iTween.Stop( GameObject.Find("Soap"));
 												GameObject.Find("Soap").transform.localScale=new Vector3(1.0f,1.0f,1.0f);
-												GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().movingfunction123();
+												GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().soapfunction();
 												
 											}
 										}
@@ -773,10 +773,10 @@ public class DDrag : MonoBehaviour
 												
 												GameObject.Find("Pipe").transform.localScale=new Vector3(1.0f,1.0f,1.0f);
 												// Removing DDrag ends the hose interaction;
-												// Wash_Scene.pipefunctioncs then takes over.
+												// Wash_Scene.pipefunction then takes over.
 												Destroy(GameObject.Find ("Pipe").GetComponent<DDrag>());
 												
-												GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().pipefunctioncs();
+												GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().pipefunction();
 												
 												
 											}
@@ -870,7 +870,7 @@ public class DDrag : MonoBehaviour
 							{
 								Destroy(GameObject.Find ("newtyre").GetComponent<DDrag>());
 								
-								GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().tyresfunctionc();
+								GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().tyresfunction();
 							}
 						}
 					}
@@ -894,7 +894,7 @@ public class DDrag : MonoBehaviour
 							{
 								Destroy(GameObject.Find ("newtyre1").GetComponent<DDrag>());
 								
-								GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().tyresfunctionc1();
+								GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().tyresfunction1();
 							}
 						}
 					}
@@ -1001,7 +1001,7 @@ public class DDrag : MonoBehaviour
 							{
 								Destroy(GameObject.Find ("newtyre2").GetComponent<DDrag>());
 								
-								GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().tyresfunctionc2();
+								GameObject.Find ("Wash_Scene").GetComponent<Wash_Scene>().tyresfunction2();
 							}
 						}
 					}

@@ -56,11 +56,11 @@ public class Decoration_Scene : MonoBehaviour {
 				// arrive.
 				StartCoroutine (sounds ());
 				// The buttons are staggered by 0.5 s and each slide takes 0.5 s. Button_3 starts
-				// at 1.1 s and ends at 1.6 s, and only then does playparticles switch all three
+				// at 1.1 s and ends at 1.6 s, and only then does enableButtons switch all three
 				// buttons on.
 				iTween.MoveTo (GameObject.Find ("Button_1"), iTween.Hash ("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
 				iTween.MoveTo (GameObject.Find ("Button_2"), iTween.Hash ("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.6f));
-				iTween.MoveTo (GameObject.Find ("Button_3"), iTween.Hash ("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.1f, "oncomplete", "playparticles", "oncompletetarget", this.gameObject));
+				iTween.MoveTo (GameObject.Find ("Button_3"), iTween.Hash ("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.1f, "oncomplete", "enableButtons", "oncompletetarget", this.gameObject));
 				// Order 100 puts these particles in front of the sprites.
 				GameObject.Find ("Particles1").particleSystem.renderer.sortingOrder = 100;
 				GameObject.Find ("Particles2").particleSystem.renderer.sortingOrder = 100;
@@ -85,7 +85,7 @@ public class Decoration_Scene : MonoBehaviour {
 		/// Runs as the oncomplete of Button_3's tween, so the scale effect is added only after the
 		/// buttons have stopped moving.
 		/// </summary>
-		void playparticles ()
+		void enableButtons ()
 		{
 				//We are enableing The Button Component While One iteweens are Fninshed
 				GameObject.Find ("Button_1").GetComponent<tk2dButton> ().enabled = true; 
@@ -163,7 +163,7 @@ public class Decoration_Scene : MonoBehaviour {
 		void Update ()
 		{
 				// Once all three decorations are chosen the Next button is brought in, once only, so
-				// that the slide-off in particlessounds is not pulled back.
+				// that the slide-off in celebrate is not pulled back.
 				if (!nextShown && GameManager.Instance.Test3 && GameManager.Instance.Test2 && GameManager.Instance.Test1) {
 						nextShown = true;
 						iTween.MoveTo (GameObject.Find ("Next_button"), iTween.Hash ("x", 4.344948f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
@@ -181,9 +181,9 @@ public class Decoration_Scene : MonoBehaviour {
 				iTween.MoveTo (GameObject.Find ("Button_3"), iTween.Hash ("x", -9.16f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.1f));
 				iTween.MoveTo (GameObject.Find ("Home_Button"), iTween.Hash ("y", -2.787804f, "time", 1f, "easetype", iTween.EaseType.easeOutBounce, "delay", 0.5f));
 				iTween.MoveTo (GameObject.Find ("Replay_Button"), iTween.Hash ("y", -2.79f, "time", 1f, "easetype", iTween.EaseType.easeOutBounce, "delay", 0.5f));
-				Invoke ("particlessounds", 1);
+				Invoke ("celebrate", 1);
 		}
-		void particlessounds ()
+		void celebrate ()
 		{
 				iTween.MoveTo (GameObject.Find ("Next_button"), iTween.Hash ("x", 9.344948f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
 				iTween.MoveTo (GameObject.Find ("text"), iTween.Hash ("y", 2.132194f, "time", 1f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
@@ -192,7 +192,7 @@ public class Decoration_Scene : MonoBehaviour {
 				GameObject.Find ("finalsounds").audio.Play ();
 				// Reschedules itself, so the particles and sound repeat every 2.3 s until the
 				// scene is left.
-				Invoke ("particlessounds", 2.3f);
+				Invoke ("celebrate", 2.3f);
 		}
 		void Home_ButtonAction ()
 		{

@@ -19,15 +19,15 @@ public class Selection_Scene : MonoBehaviour
 
 	void Start () 
 	{
-		// When the board arrives, movetext1 starts its endless rocking.
-		iTween.MoveTo(GameObject.Find("Board"),iTween.Hash("y",2.49f,"time",1.3f,"easetype",iTween.EaseType.linear,"delay",0.23f,"oncomplete","movetext1","oncompletetarget",this.gameObject));
+		// When the board arrives, rockBoard starts its endless rocking.
+		iTween.MoveTo(GameObject.Find("Board"),iTween.Hash("y",2.49f,"time",1.3f,"easetype",iTween.EaseType.linear,"delay",0.23f,"oncomplete","rockBoard","oncompletetarget",this.gameObject));
 		GameObject.Find ("Waterparticles").particleSystem.renderer.sortingOrder = 10;
 		iTween.MoveTo(GameObject.Find("Next"),iTween.Hash("y",1.52f,"time",1.3f,"easetype",iTween.EaseType.linear,"delay",0.13f));
 		iTween.MoveTo(GameObject.Find("Back"),iTween.Hash("y",-1.26f,"time",1.3f,"easetype",iTween.EaseType.linear,"delay",0.23f));
 	
 	}
 	
-	void movetext1 () 
+	void rockBoard () 
 	{
 		iTween.RotateTo(GameObject.Find("Board"),iTween.Hash("z",2f,"time",2f,"looptype",iTween.LoopType.pingPong,"easetype",iTween.EaseType.linear));
 	}
@@ -36,7 +36,7 @@ public class Selection_Scene : MonoBehaviour
 	/// The tweens start after a 0.5 s delay, so the sound lands 0.1 s into the slide; the shower
 	/// stops at 2.7 s, before the 4.0 s slide ends.
 	/// </summary>
-	IEnumerator Soundss()
+	IEnumerator slideSounds()
 	{
 		yield return new WaitForSeconds (0.6f);
 		MoveSound.audio.Play ();
@@ -56,28 +56,28 @@ public class Selection_Scene : MonoBehaviour
 		Back.GetComponent<tk2dButton>().enabled = false;
 		if (counter==1){
 		iTween.MoveTo(Pool1,iTween.Hash("x",-9.17f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
-		// iTween finds callbacks by their string name; renaming a playparticles method without
-		// updating these strings stops the buttons being re-enabled.
-		iTween.MoveTo(Pool2,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles","oncompletetarget",this.gameObject));
-		StartCoroutine (Soundss());}
+		// iTween finds callbacks by their string name; renaming an arrivedAt or backAt callback
+		// without updating these strings stops the buttons being re-enabled.
+		iTween.MoveTo(Pool2,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","arrivedAtPool2","oncompletetarget",this.gameObject));
+		StartCoroutine (slideSounds());}
 		if (counter==2){
 			iTween.MoveTo(Pool2,iTween.Hash("x",-9.17f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
-			iTween.MoveTo(Pool3,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles1","oncompletetarget",this.gameObject));
-			StartCoroutine (Soundss());
+			iTween.MoveTo(Pool3,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","arrivedAtPool3","oncompletetarget",this.gameObject));
+			StartCoroutine (slideSounds());
 		}
 		if (counter==3){
 			iTween.MoveTo(Pool3,iTween.Hash("x",-9.17f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
-			iTween.MoveTo(Pool4,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles221","oncompletetarget",this.gameObject));
-			StartCoroutine (Soundss());
+			iTween.MoveTo(Pool4,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","arrivedAtPool4","oncompletetarget",this.gameObject));
+			StartCoroutine (slideSounds());
 		}
 		if (counter==4){
 			iTween.MoveTo(Pool4,iTween.Hash("x",-9.17f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
-			iTween.MoveTo(Pool1,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles223","oncompletetarget",this.gameObject));
-			StartCoroutine (Soundss());
+			iTween.MoveTo(Pool1,iTween.Hash("x",0.94f,"time",3.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","wrappedToPool1","oncompletetarget",this.gameObject));
+			StartCoroutine (slideSounds());
 		}
 
 	}
-	void playparticles1()
+	void arrivedAtPool3()
 	{
 		// 200 draws the shower above the water particles set to 10 in Start.
 		Showerparticles.particleSystem.renderer.sortingOrder = 200;
@@ -87,7 +87,7 @@ public class Selection_Scene : MonoBehaviour
 		Back.GetComponent<tk2dButton>().enabled = true;
 	}
 	
-	void playparticles221()
+	void arrivedAtPool4()
 	{
 		Showerparticles.particleSystem.renderer.sortingOrder = 200;
 		Pool3.transform.localPosition = new Vector2 (8.97f,-0.07f);
@@ -96,7 +96,7 @@ public class Selection_Scene : MonoBehaviour
 		Back.GetComponent<tk2dButton>().enabled = true;
 	}
 	
-	void playparticles223()
+	void wrappedToPool1()
 	{
 		Showerparticles.particleSystem.renderer.sortingOrder = 200;
 		Pool4.transform.localPosition = new Vector2 (8.97f,-0.07f);
@@ -107,7 +107,7 @@ public class Selection_Scene : MonoBehaviour
 		counter = 0;
 	}
 	
-	void playparticles11()
+	void backAtPool2()
 	{
 		Showerparticles.particleSystem.renderer.sortingOrder = 200;
 		Pool3.transform.localPosition = new Vector2 (8.97f,-0.07f);
@@ -116,7 +116,7 @@ public class Selection_Scene : MonoBehaviour
 		Next.GetComponent<tk2dButton>().enabled = true;
 	}
 	
-	void playparticles123()
+	void backAtPool3()
 	{
 		Showerparticles.particleSystem.renderer.sortingOrder = 200;
 		Pool4.transform.localPosition = new Vector2 (8.97f,-0.07f);
@@ -124,7 +124,7 @@ public class Selection_Scene : MonoBehaviour
 		Back.GetComponent<tk2dButton>().enabled = true;
 		Next.GetComponent<tk2dButton>().enabled = true;
 	}
-	void playparticles()
+	void arrivedAtPool2()
 	{
 		Showerparticles.particleSystem.renderer.sortingOrder = 200;
 		// Parks the pool that just slid off to the left back on the right at x 8.97, so it can
@@ -145,22 +145,22 @@ public class Selection_Scene : MonoBehaviour
 		Next.GetComponent<tk2dButton>().enabled = false;
 		if (counter==2){
 			iTween.MoveTo(Pool4,iTween.Hash("x",-8.17f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
-			iTween.MoveTo(Pool3,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles123","oncompletetarget",this.gameObject));
-			StartCoroutine (Soundss());
+			iTween.MoveTo(Pool3,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","backAtPool3","oncompletetarget",this.gameObject));
+			StartCoroutine (slideSounds());
 		}
 		if (counter==1){
 			iTween.MoveTo(Pool3,iTween.Hash("x",-8.17f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
-			iTween.MoveTo(Pool2,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles11","oncompletetarget",this.gameObject));
-			StartCoroutine (Soundss());
+			iTween.MoveTo(Pool2,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","backAtPool2","oncompletetarget",this.gameObject));
+			StartCoroutine (slideSounds());
 		}
 		if (counter==0){
 			iTween.MoveTo(Pool2,iTween.Hash("x",-8.17f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f));
-			iTween.MoveTo(Pool1,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","playparticles12","oncompletetarget",this.gameObject));
-			StartCoroutine (Soundss());
+			iTween.MoveTo(Pool1,iTween.Hash("x",0.94f,"time",1.5f,"easetype",iTween.EaseType.easeOutBack,"delay",0.5f,"oncomplete","backAtPool1","oncompletetarget",this.gameObject));
+			StartCoroutine (slideSounds());
 		}
 	}
 
-	void playparticles12()
+	void backAtPool1()
 	{
 		Showerparticles.particleSystem.renderer.sortingOrder = 200;
 		Pool2.transform.localPosition = new Vector2 (8.97f,-0.07f);
@@ -174,21 +174,21 @@ public class Selection_Scene : MonoBehaviour
 	{
 		Nextscene.audio.Play ();
 		GameManager.Instance.i_selectedChar = 1;
-		StartCoroutine (delays ());
+		StartCoroutine (loadCollection ());
 	}
 	
 	void Ship2Action()
 	{
 		GameManager.Instance.i_selectedChar = 2;
 		Nextscene.audio.Play ();
-		StartCoroutine (delays ());
+		StartCoroutine (loadCollection ());
 	}
 	
 	void Ship3Action()
 	{
 		GameManager.Instance.i_selectedChar = 3;
 		Nextscene.audio.Play ();
-		StartCoroutine (delays ());
+		StartCoroutine (loadCollection ());
 	}
 	
 	void Ship4Action()
@@ -196,7 +196,7 @@ public class Selection_Scene : MonoBehaviour
 		GameManager.Instance.i_selectedChar = 4;
 		Nextscene.audio.Play ();
 
-		StartCoroutine (delays ());
+		StartCoroutine (loadCollection ());
 	}
 	
 	void Back_buttonAction()
@@ -207,7 +207,7 @@ public class Selection_Scene : MonoBehaviour
 	/// <summary>
 	/// The half-second wait lets the selection sound start before scene 2 loads.
 	/// </summary>
-	IEnumerator delays()
+	IEnumerator loadCollection()
 	{
 		yield return new WaitForSeconds(0.5f);
 		Application.LoadLevel (2);

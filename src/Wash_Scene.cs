@@ -20,7 +20,7 @@ public class Wash_Scene : MonoBehaviour
 
         GameManager.Instance.Test2 = false;
         // The shared step flags are cleared so that flags left from an earlier visit cannot pass
-        // the all-done checks in movingfunction, movingfunction12, nextfunctions, the tyre actions
+        // the all-done checks in garbagefunction, brushfunction, drillfunction, the tyre actions
         // and removecracks before the player has acted.
         GameManager.Instance.Test1 = false;
         GameManager.Instance.check1 = false;
@@ -176,9 +176,9 @@ public class Wash_Scene : MonoBehaviour
 		iTween.MoveTo(GameObject.Find("Button_2"), iTween.Hash("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.6f));
 		iTween.MoveTo(GameObject.Find("Button_3"), iTween.Hash("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.1f));
 		// Only the last button carries the oncomplete. Its 1.7 s delay plus 0.5 s tween makes
-		// playparticles run after every button has landed, at about 2.2 s, and only then is
+		// enableButton1 run after every button has landed, at about 2.2 s, and only then is
 		// Button_1 enabled.
-		iTween.MoveTo(GameObject.Find("Button_4"), iTween.Hash("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.7f,"oncomplete", "playparticles", "oncompletetarget", this.gameObject));
+		iTween.MoveTo(GameObject.Find("Button_4"), iTween.Hash("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.7f,"oncomplete", "enableButton1", "oncompletetarget", this.gameObject));
 		
 		// All five particle systems are put at sorting order 100 so they draw in front of the ship
 		// sprites. Later star bursts raise theirs to 200.
@@ -208,7 +208,7 @@ public class Wash_Scene : MonoBehaviour
 	}
 	//Functions
 	#region
-	private void playparticles()
+	private void enableButton1()
 	{
 		GameObject.Find("Button_1").GetComponent<tk2dButton>().enabled=true;
 		// ScaleBtnEffect12 is added to each button or tool as it becomes usable.
@@ -237,7 +237,7 @@ public class Wash_Scene : MonoBehaviour
 	/// safe to call repeatedly, because each call either moves the tool away or sends it back to be
 	/// dragged again.
 	/// </summary>
-	public void movingfunction()
+	public void garbagefunction()
 	{
 		// check1 to check4 are set from outside this class, one for each of the four garbage
 		// items. The tool leaves the screen at x = 9 only when all four are true. Otherwise it
@@ -264,9 +264,9 @@ public class Wash_Scene : MonoBehaviour
 	{						
 		GameObject.Find("Starparticles").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("StarSounds1").GetComponent<AudioSource>().Play();
-		Invoke("nextbtn",0.5f);
+		Invoke("enableButton2",0.5f);
 	}
-	void nextbtn()
+	void enableButton2()
 	{						
 		GameObject.Find("Button_2").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("Button_2").AddComponent<ScaleBtnEffect12>();
@@ -291,7 +291,7 @@ public class Wash_Scene : MonoBehaviour
 		GameObject.Find("Arrows1").GetComponent<DownArrowEffect>();
 		GameObject.Find("Arrows1").GetComponent<tk2dSprite>().color=new Color(1,1,1,1);
 	}
-	public void movingfunction12()
+	public void brushfunction()
 	{
 		// Only check5 and check7 are tested here. Both have to be set from outside this class
 		// before the brush stops and leaves the screen.
@@ -303,18 +303,18 @@ public class Wash_Scene : MonoBehaviour
 			// cannot grab it while it moves.
 			Destroy(GameObject.Find("Brush").GetComponent<DDrag>());
 			Destroy(GameObject.Find("Brush").GetComponent<ScaleBtnEffect12>());
-			iTween.MoveTo(GameObject.Find("Brush"), iTween.Hash("x", 9f,"y", -2.309709f, "time", 1f,"delay",0.3f,"easetype", iTween.EaseType.linear,"oncomplete","playparticles12","oncompletetarget",this.gameObject));			
+			iTween.MoveTo(GameObject.Find("Brush"), iTween.Hash("x", 9f,"y", -2.309709f, "time", 1f,"delay",0.3f,"easetype", iTween.EaseType.linear,"oncomplete","playstarsBrush","oncompletetarget",this.gameObject));			
 		}			
 	}	
-	void playparticles12()
+	void playstarsBrush()
 	{
 		// Sorting order 200 puts these stars above the particles that Start set to 100.
 		GameObject.Find("StarParticles1234").GetComponent<ParticleSystem>().renderer.sortingOrder=200;
 		GameObject.Find("StarParticles1234").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("StarSounds").GetComponent<AudioSource>().Play();
-		Invoke("nextbtn2",1f);
+		Invoke("enableButton3",1f);
 	}
-	void nextbtn2()
+	void enableButton3()
 	{						
 		GameObject.Find("Button_3").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("Button_3").AddComponent<ScaleBtnEffect12>();
@@ -332,7 +332,7 @@ public class Wash_Scene : MonoBehaviour
 		GameObject.Find("Soap").AddComponent<DDrag>();
 		GameObject.Find("Soap").AddComponent<ScaleBtnEffect12>();
 	}
-	public void movingfunction123()
+	public void soapfunction()
 	{
 		// Any running tween on the soap is stopped, and DDrag is removed first, so the exit move
 		// below is not fought by a drag.
@@ -350,16 +350,16 @@ public class Wash_Scene : MonoBehaviour
 		
 		// This x value, 9.1173935, is the off-screen exit used by soap, pipe and towel. The
 		// garbage tool, brush and drill use x = 9 instead.
-		iTween.MoveTo(GameObject.Find("Soap"), iTween.Hash("x", 9.1173935f,"y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playstars12134","oncompletetarget",this.gameObject));			
+		iTween.MoveTo(GameObject.Find("Soap"), iTween.Hash("x", 9.1173935f,"y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playstarsSoap","oncompletetarget",this.gameObject));			
 	}
-	void playstars12134()
+	void playstarsSoap()
 	{
 		GameObject.Find("StarParticles1234").GetComponent<ParticleSystem>().renderer.sortingOrder=200;
 		GameObject.Find("StarParticles1234").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("StarSounds1").GetComponent<AudioSource>().Play();
-		Invoke("showers",1f);	
+		Invoke("enableButton4",1f);	
 	}
-	void showers ()
+	void enableButton4 ()
 	{						
 		GameObject.Find("Button_4").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("Button_4").AddComponent<ScaleBtnEffect12>();
@@ -381,11 +381,11 @@ public class Wash_Scene : MonoBehaviour
 	/// This is public and called from outside this class when rinsing finishes. It only moves the
 	/// pipe away, and the star sequence and the next button set follow from the oncomplete.
 	/// </summary>
-	public void pipefunctioncs()
+	public void pipefunction()
 	{
-		iTween.MoveTo(GameObject.Find("Pipe"), iTween.Hash("x", 9.1173935f,"y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playparticles1245","oncompletetarget",this.gameObject));			
+		iTween.MoveTo(GameObject.Find("Pipe"), iTween.Hash("x", 9.1173935f,"y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playstarsPipe","oncompletetarget",this.gameObject));			
 	}
-	void playparticles1245()
+	void playstarsPipe()
 	{
 		GameObject.Find("Starparticles").GetComponent<ParticleSystem>().renderer.sortingOrder=200;		
 		GameObject.Find("Starparticles").GetComponent<ParticleSystem>().Play();
@@ -410,9 +410,9 @@ public class Wash_Scene : MonoBehaviour
 		iTween.MoveTo(GameObject.Find("Button_5"), iTween.Hash("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.1f));
 		iTween.MoveTo(GameObject.Find("Button_6"), iTween.Hash("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 0.6f));
 		iTween.MoveTo(GameObject.Find("Button_7"), iTween.Hash("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.1f));
-		iTween.MoveTo(GameObject.Find("Button_8"), iTween.Hash("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.7f,"oncomplete","playpartic","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Button_8"), iTween.Hash("x", -4.16f, "time", 0.5f, "easetype", iTween.EaseType.easeOutBack, "delay", 1.7f,"oncomplete","enableButton5","oncompletetarget",this.gameObject));
 	} 
-	void playpartic()
+	void enableButton5()
 	{
 		GameObject.Find("Button_5").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("Button_5").AddComponent<ScaleBtnEffect12>();
@@ -423,26 +423,26 @@ public class Wash_Scene : MonoBehaviour
 		iTween.Stop(GameObject.Find("Button_5"));
 		GameObject.Find("Button_5").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("Button_5").transform.localScale=new Vector3(1,1,1);
-		iTween.MoveTo(GameObject.Find("Towel"), iTween.Hash("x",0.1173932f, "y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","toweldrsa","oncompletetarget",this.gameObject));				
+		iTween.MoveTo(GameObject.Find("Towel"), iTween.Hash("x",0.1173932f, "y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","adddragTowel","oncompletetarget",this.gameObject));				
 	}
-	void toweldrsa()
+	void adddragTowel()
 	{
 		GameObject.Find("Towel").AddComponent<DDrag>();
 		GameObject.Find("Towel").AddComponent<ScaleBtnEffect12>();
 	}
 	public void towelfunction()
 	{
-		iTween.MoveTo(GameObject.Find("Towel"), iTween.Hash("x", 9.1173935f,"y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playssss","oncompletetarget",this.gameObject));			
+		iTween.MoveTo(GameObject.Find("Towel"), iTween.Hash("x", 9.1173935f,"y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playstarsTowel","oncompletetarget",this.gameObject));			
 	}
-	void playssss()
+	void playstarsTowel()
 	{
 		GameObject.Find("StarParticles1234").GetComponent<ParticleSystem>().renderer.sortingOrder=200;
 		GameObject.Find("StarParticles1234").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("StarSounds1").GetComponent<AudioSource>().Play();
-		Invoke("nextdrilling",1f);
+		Invoke("enableButton6",1f);
 
 	}
-	void nextdrilling()
+	void enableButton6()
 	{
 		GameObject.Find("Button_6").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("Button_6").AddComponent<ScaleBtnEffect12>();
@@ -453,9 +453,9 @@ public class Wash_Scene : MonoBehaviour
 		iTween.Stop(GameObject.Find("Button_6"));
 		GameObject.Find("Button_6").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("Button_6").transform.localScale=new Vector3(1,1,1);
-		iTween.MoveTo(GameObject.Find("Drill"), iTween.Hash("x",0.1173932f, "y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","Drilldraga","oncompletetarget",this.gameObject));				
+		iTween.MoveTo(GameObject.Find("Drill"), iTween.Hash("x",0.1173932f, "y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","adddragDrill","oncompletetarget",this.gameObject));				
 	}
-	void Drilldraga()
+	void adddragDrill()
 	{
 		GameObject.Find("Drill").AddComponent<DDrag>();
 		GameObject.Find("Drill").AddComponent<ScaleBtnEffect12>();
@@ -466,36 +466,36 @@ public class Wash_Scene : MonoBehaviour
 		GameObject.Find("Arrow3").GetComponent<tk2dSprite>().color=new Color(1,1,1,1);
 		GameObject.Find("Arrow4").GetComponent<tk2dSprite>().color=new Color(1,1,1,1);
 	}
-	public void nextfunctions()
+	public void drillfunction()
 	{
 		// check24 and check25 are set from outside this class, one for each crack. After both are
-		// true, nextsert waits 2 s before it removes the drill.
+		// true, sendDrillAway waits 2 s before it removes the drill.
 		if(GameManager.Instance.check24 && GameManager.Instance.check25)
 		{
-			// Every call made while both flags are true schedules another nextsert.
-			Invoke("nextsert",2f);	
+			// Every call made while both flags are true schedules another sendDrillAway.
+			Invoke("sendDrillAway",2f);	
 		}
 	}
-	void nextsert()
+	void sendDrillAway()
 	{
 		Destroy(GameObject.Find("Drill").GetComponent<DDrag>());
 		GameObject.Find("Drillingparticles").GetComponent<ParticleSystem>().Stop();
 		GameObject.Find("DrillingSound").GetComponent<AudioSource>().Stop();
-		iTween.MoveTo(GameObject.Find("Drill"), iTween.Hash("x", 9f,"y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playstarsssss","oncompletetarget",this.gameObject));			
+		iTween.MoveTo(GameObject.Find("Drill"), iTween.Hash("x", 9f,"y", -2.309709f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playstarsDrill","oncompletetarget",this.gameObject));			
 	}
-	void playstarsssss()
+	void playstarsDrill()
 	{
-		// This repeats the teardown from nextsert after the drill has left, so the drag, particles
-		// and sound stay off at the time the stars play.
+		// This repeats the teardown from sendDrillAway after the drill has left, so the drag,
+		// particles and sound stay off at the time the stars play.
 		Destroy(GameObject.Find("Drill").GetComponent<DDrag>());
 		GameObject.Find("Drillingparticles").GetComponent<ParticleSystem>().Stop();
 		GameObject.Find("DrillingSound").GetComponent<AudioSource>().Stop();
 		GameObject.Find("Starparticles").GetComponent<ParticleSystem>().renderer.sortingOrder=200;
 		GameObject.Find("Starparticles").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("StarSounds").GetComponent<AudioSource>().Play();
-		Invoke("nextbutton7",1f);
+		Invoke("enableButton7",1f);
 	}
-	void nextbutton7()
+	void enableButton7()
 	{
 		GameObject.Find("Button_7").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("Button_7").AddComponent<ScaleBtnEffect12>();
@@ -507,9 +507,9 @@ public class Wash_Scene : MonoBehaviour
 		GameObject.Find("Button_7").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("Button_7").transform.localScale=new Vector3(1f,1f,1f);
 		// Tyrebtn stops at the same spot, (-2.402434, 1.63167), that the Mirrorbtn uses later.
-		iTween.MoveTo(GameObject.Find("Tyrebtn"), iTween.Hash("x",-2.402434f, "y", 1.63167f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","bbdraga","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Tyrebtn"), iTween.Hash("x",-2.402434f, "y", 1.63167f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","enableTyrebtn","oncompletetarget",this.gameObject));
 	}
-	void bbdraga()
+	void enableTyrebtn()
 	{
 		GameObject.Find("Tyrebtn").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("Tyrebtn").AddComponent<ScaleBtnEffect12>();
@@ -537,9 +537,9 @@ public class Wash_Scene : MonoBehaviour
 		if(GameManager.Instance.check12 && GameManager.Instance.check13 && GameManager.Instance.check14)
 		{
 			// New tyres always come in at (-2.402434, -2.37). The player then drags each one, and
-			// the public tyresfunctionc, tyresfunctionc1 and tyresfunctionc2 snap them to their
+			// the public tyresfunction, tyresfunction1 and tyresfunction2 snap them to their
 			// slots.
-			iTween.MoveTo(GameObject.Find("newtyre"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","tyresdrag","oncompletetarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("newtyre"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","adddragNewtyre","oncompletetarget",this.gameObject));
 		}
 	}
 	void Tyre1Action()
@@ -550,7 +550,7 @@ public class Wash_Scene : MonoBehaviour
 		GameManager.Instance.check13=true;
 		if(GameManager.Instance.check12 && GameManager.Instance.check13 && GameManager.Instance.check14)
 		{
-			iTween.MoveTo(GameObject.Find("newtyre"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","tyresdrag","oncompletetarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("newtyre"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","adddragNewtyre","oncompletetarget",this.gameObject));
 		}
 	}
 	void Tyre2Action()
@@ -561,10 +561,10 @@ public class Wash_Scene : MonoBehaviour
 		GameManager.Instance.check14=true;
 		if(GameManager.Instance.check12 && GameManager.Instance.check13 && GameManager.Instance.check14)
 		{
-			iTween.MoveTo(GameObject.Find("newtyre"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","tyresdrag","oncompletetarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("newtyre"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","adddragNewtyre","oncompletetarget",this.gameObject));
 		}
 	}
-	void tyresdrag()
+	void adddragNewtyre()
 	{
 		GameObject.Find("newtyre").AddComponent<DDrag>();
 		GameObject.Find("newtyre").AddComponent<ScaleBtnEffect12>();
@@ -574,43 +574,43 @@ public class Wash_Scene : MonoBehaviour
 	/// slot, then brings in newtyre1. The chain runs newtyre, newtyre1, newtyre2, then the mirror
 	/// button.
 	/// </summary>
-	public void tyresfunctionc()
+	public void tyresfunction()
 	{
 		// The slot x positions step right by about 0.56 to 0.67 per wheel: -1.470036, -0.9128414
 		// and -0.2460601.
-		iTween.MoveTo(GameObject.Find("newtyre"), iTween.Hash("x",-1.470036f,"y",-1.191705f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","nexttyressss","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("newtyre"), iTween.Hash("x",-1.470036f,"y",-1.191705f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","bringNewtyre1","oncompletetarget",this.gameObject));
 	}
-		void nexttyressss()
+		void bringNewtyre1()
 		{
-			iTween.MoveTo(GameObject.Find("newtyre1"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","tyresdrag1","oncompletetarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("newtyre1"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","adddragNewtyre1","oncompletetarget",this.gameObject));
 		}
-		void tyresdrag1()
+		void adddragNewtyre1()
 		{
 			GameObject.Find("newtyre1").AddComponent<DDrag>();
 			GameObject.Find("newtyre1").AddComponent<ScaleBtnEffect12>();
 		}
-		public void tyresfunctionc1()
+		public void tyresfunction1()
 		{
-			iTween.MoveTo(GameObject.Find("newtyre1"), iTween.Hash("x",-0.9128414f,"y",-1.163193f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","nexttyressss1","oncompletetarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("newtyre1"), iTween.Hash("x",-0.9128414f,"y",-1.163193f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","bringNewtyre2","oncompletetarget",this.gameObject));
 		}
-		void nexttyressss1()
+		void bringNewtyre2()
 		{
-			iTween.MoveTo(GameObject.Find("newtyre2"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","tyresdrag12","oncompletetarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("newtyre2"), iTween.Hash("x",-2.402434f, "y", -2.37f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","adddragNewtyre2","oncompletetarget",this.gameObject));
 		}
-		void tyresdrag12()
+		void adddragNewtyre2()
 		{
 			GameObject.Find("newtyre2").AddComponent<DDrag>();
 			GameObject.Find("newtyre2").AddComponent<ScaleBtnEffect12>();
 		}
-		public void tyresfunctionc2()
+		public void tyresfunction2()
 		{
-			iTween.MoveTo(GameObject.Find("newtyre2"), iTween.Hash("x",-0.2460601f,"y",-1.130347f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","nextbtnsasd1","oncompletetarget",this.gameObject));
+			iTween.MoveTo(GameObject.Find("newtyre2"), iTween.Hash("x",-0.2460601f,"y",-1.130347f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","bringMirrorbtn","oncompletetarget",this.gameObject));
 		}
-	void nextbtnsasd1()
+	void bringMirrorbtn()
 	{
-		iTween.MoveTo(GameObject.Find("Mirrorbtn"), iTween.Hash("x",-2.402434f, "y", 1.63167f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","bb12draga","oncompletetarget",this.gameObject));
+		iTween.MoveTo(GameObject.Find("Mirrorbtn"), iTween.Hash("x",-2.402434f, "y", 1.63167f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","enableMirrorbtn","oncompletetarget",this.gameObject));
 	}
-	void bb12draga()
+	void enableMirrorbtn()
 	{
 		GameObject.Find("Mirrorbtn").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("Mirrorbtn").AddComponent<ScaleBtnEffect12>();
@@ -732,26 +732,26 @@ public class Wash_Scene : MonoBehaviour
 			// gone. Whichever of removecracks and removecracks1 runs second does the move.
 			if(GameManager.Instance.check16 && GameManager.Instance.check17)
 			{
-                iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "adddragglas", "oncompletetarget", this.gameObject));
+                iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "glassArrived", "oncompletetarget", this.gameObject));
 			}
 		}
 		if(GameManager.Instance.i_selectedChar==2)
 		{
 			GameObject.Find("Cracks").transform.localScale=new Vector3(0,0,0);
 			// Ships 2 and 3 have one window, so the new glass comes in at once.
-			iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "adddragglas", "oncompletetarget", this.gameObject));
+			iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "glassArrived", "oncompletetarget", this.gameObject));
 		}
 		if(GameManager.Instance.i_selectedChar==3)
 		{
 			GameObject.Find("Cracks").transform.localScale=new Vector3(0,0,0);
-			iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "adddragglas", "oncompletetarget", this.gameObject));
+			iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "glassArrived", "oncompletetarget", this.gameObject));
 		}
 		if(GameManager.Instance.i_selectedChar==4)
 		{
 			GameObject.Find("Cracks").transform.localScale=new Vector3(0,0,0);
 			if(GameManager.Instance.check16 && GameManager.Instance.check17)
 			{
-                iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "adddragglas", "oncompletetarget", this.gameObject));
+                iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "glassArrived", "oncompletetarget", this.gameObject));
 			}
 		}
 		
@@ -786,60 +786,60 @@ public class Wash_Scene : MonoBehaviour
 		GameObject.Find("Cracks2").transform.localScale=new Vector3(0,0,0);
 		if(GameManager.Instance.check16 && GameManager.Instance.check17)
 		{
-            iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "adddragglas", "oncompletetarget", this.gameObject));
+            iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "glassArrived", "oncompletetarget", this.gameObject));
 		}
 	}
-	void adddragglas()
+	void glassArrived()
 	{
 		// The BoxCollider is removed so the tk2dButton click no longer fires. After 1 s, DDrag is
 		// added and dragging takes over.
 		Destroy(GameObject.Find("glass").GetComponent<BoxCollider>());
-		Invoke("addingdddrag",1f);
+		Invoke("adddragGlass",1f);
 	}
-	void addingdddrag()
+	void adddragGlass()
 	{
-	    // Dragging starts 1 s after the collider is removed. glass1 uses 0.4 s in adddragglas12.
+	    // Dragging starts 1 s after the collider is removed. glass1 uses 0.4 s in glass1Arrived.
 	    GameObject.Find("glass").AddComponent<DDrag>();
 		GameObject.Find("glass").AddComponent<ScaleBtnEffect12>();
 	}
 	/// <summary>
 	/// This is public and called from outside this class when the new glass is dropped. The tween
 	/// uses islocal so it snaps back to the per-ship local layout from Start. Ships 1 and 4 go on
-	/// to bring in glass1 through nextglass. Ships 2 and 3 finish the window step through
-	/// nextglass1.
+	/// to bring in glass1 through bringGlass1. Ships 2 and 3 finish the window step through
+	/// windowsDone.
 	/// </summary>
 	public void glassfunction()
 	{
 		if(GameManager.Instance.i_selectedChar==1)
         {
-            iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", 1.243103f, "y", 0.9838043f, "time", 1f, "delay", 0.2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "nextglass", "oncompletetarget", this.gameObject));
+            iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", 1.243103f, "y", 0.9838043f, "time", 1f, "delay", 0.2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "bringGlass1", "oncompletetarget", this.gameObject));
         }
 		if(GameManager.Instance.i_selectedChar==2)
 		{
-			iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x",0.8817655f,"y",0.3614447f, "time", 1f,"delay",0.2f,"islocal",true,"easetype", iTween.EaseType.linear,"oncomplete","nextglass1","oncompletetarget",this.gameObject));	
+			iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x",0.8817655f,"y",0.3614447f, "time", 1f,"delay",0.2f,"islocal",true,"easetype", iTween.EaseType.linear,"oncomplete","windowsDone","oncompletetarget",this.gameObject));	
 		}
 		if(GameManager.Instance.i_selectedChar==3)
 		{
 			// Ship 3 goes back to the same local position that Start gave it, (0.2879975,
 			// 0.3031069).
-			iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x",0.2879975f,"y",0.3031069f, "time", 1f,"delay",0.2f,"islocal",true,"easetype", iTween.EaseType.linear,"oncomplete","nextglass1","oncompletetarget",this.gameObject));	
+			iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x",0.2879975f,"y",0.3031069f, "time", 1f,"delay",0.2f,"islocal",true,"easetype", iTween.EaseType.linear,"oncomplete","windowsDone","oncompletetarget",this.gameObject));	
 		}
 		if(GameManager.Instance.i_selectedChar==4)
 		{
             // For ship 4 the y of 1.14 differs from the 1.278855 set in Start.
-            iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", 2.080474f, "y", 1.14f, "time", 1f, "delay", 0.2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "nextglass", "oncompletetarget", this.gameObject));
+            iTween.MoveTo(GameObject.Find("glass"), iTween.Hash("x", 2.080474f, "y", 1.14f, "time", 1f, "delay", 0.2f, "islocal", true, "easetype", iTween.EaseType.linear, "oncomplete", "bringGlass1", "oncompletetarget", this.gameObject));
 		}
 	}
-	void nextglass()
+	void bringGlass1()
 	{
-        iTween.MoveTo(GameObject.Find("glass1"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "adddragglas12", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("glass1"), iTween.Hash("x", -0.1863532f, "y", -2.405676f, "time", 1f, "delay", 0.2f, "easetype", iTween.EaseType.linear, "oncomplete", "glass1Arrived", "oncompletetarget", this.gameObject));
 	}
-	void adddragglas12()
+	void glass1Arrived()
 	{
 		Destroy(GameObject.Find("glass1").GetComponent<BoxCollider>());
-		Invoke("adddragsdaa",0.4f);
+		Invoke("adddragGlass1",0.4f);
 	}
-	void adddragsdaa()
+	void adddragGlass1()
 	{
 	    GameObject.Find("glass1").AddComponent<DDrag>();
 		GameObject.Find("glass1").AddComponent<ScaleBtnEffect12>();
@@ -852,14 +852,14 @@ public class Wash_Scene : MonoBehaviour
 	{
 		if(GameManager.Instance.i_selectedChar==4)
 		{
-			iTween.MoveTo(GameObject.Find("glass1"), iTween.Hash("x",-0.91f,"y", 0.24f, "time", 1f,"islocal", true,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","nextglass1","oncompletetarget",this.gameObject));	
+			iTween.MoveTo(GameObject.Find("glass1"), iTween.Hash("x",-0.91f,"y", 0.24f, "time", 1f,"islocal", true,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","windowsDone","oncompletetarget",this.gameObject));	
 		}
 		if(GameManager.Instance.i_selectedChar==1)
 		{
-			iTween.MoveTo(GameObject.Find("glass1"), iTween.Hash("x",-0.627793f,"y", 0.2123268f, "time", 1f,"islocal", true,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","nextglass1","oncompletetarget",this.gameObject));	
+			iTween.MoveTo(GameObject.Find("glass1"), iTween.Hash("x",-0.627793f,"y", 0.2123268f, "time", 1f,"islocal", true,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","windowsDone","oncompletetarget",this.gameObject));	
 		}
     }
-	void nextglass1()
+	void windowsDone()
 	{
 		// Tyrebtn is hidden here by scaling it to zero, not by moving it, and this happens once
 		// the windows are done.
@@ -869,16 +869,16 @@ public class Wash_Scene : MonoBehaviour
 			// For ship 2 the glass drops to sorting order 4 from the 3 set in Start.
 			GameObject.Find("glass").GetComponent<tk2dSprite>().SortingOrder = 4;
         }
-		iTween.MoveTo(GameObject.Find("Mirrorbtn"), iTween.Hash("x", -9.15326f,"y", -2.213523f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playssparticless","oncompletetarget",this.gameObject));			
+		iTween.MoveTo(GameObject.Find("Mirrorbtn"), iTween.Hash("x", -9.15326f,"y", -2.213523f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.linear,"oncomplete","playstarsWindows","oncompletetarget",this.gameObject));			
     }
-    void playssparticless()
+    void playstarsWindows()
     {
 		GameObject.Find("Starparticles").GetComponent<ParticleSystem>().renderer.sortingOrder=200;
 		GameObject.Find("Starparticles").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("StarSounds1").GetComponent<AudioSource>().Play();
-		Invoke("flagbtns",1f);
+		Invoke("enableButton8",1f);
 	}
-	void flagbtns()
+	void enableButton8()
 	{
 		GameObject.Find("Button_8").GetComponent<tk2dButton>().enabled=true;
 		GameObject.Find("Button_8").AddComponent<ScaleBtnEffect12>();
