@@ -25,13 +25,11 @@ public class DDrag : MonoBehaviour
 		// screenPoint is never assigned here, so its z stays 0 and ScreenToWorldPoint uses depth 0
 		// from the camera.
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
-		Vector3 curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		Vector3 curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint) + offset;
 		
 		// Stored in a static field, so it is shared by every DDrag instance; OnMouseUp snaps this
 		// object back here, and a press on another draggable overwrites it before the first is
 		// released.
-		setPosOnUP=(Vector2) gameObject.transform.position;
+		setPosOnUP=gameObject.transform.position;
 
 		// All per-item behaviour below runs only in scene index 3; in any other scene the handler
 		// just drags and raises the three events.
@@ -119,7 +117,6 @@ public class DDrag : MonoBehaviour
 		Vector3 curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
 		Vector3 curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint) + offset;
 	
-		gameObject.transform.position = curPosition;
 		gameObject.transform.position = curPosition;
 
 	
@@ -1028,8 +1025,6 @@ public class DDrag : MonoBehaviour
 		// The object always returns to the press position on release; items that already snapped
 		// into place have removed their DDrag and do not reach this.
 		gameObject.transform.position=setPosOnUP;
-		Vector3 curScreenPoint = new Vector3 (Input.mousePosition.x, Input.mousePosition.y, screenPoint.z);
-		Vector3 curPosition = Camera.main.ScreenToWorldPoint (curScreenPoint) + offset;
 	
 		if (Application.loadedLevel == 3) 
 		{
