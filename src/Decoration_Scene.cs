@@ -11,17 +11,17 @@ public class Decoration_Scene : MonoBehaviour {
 	bool nextShown;
 	void Start () {
 				ShowAds.Instance.ShowChartboost ();
-				// haircounter 1 to 5 picks sprite "flag (1)" to "flag (5)". Any other value keeps
+				// Flag_Count 1 to 5 picks sprite "flag (1)" to "flag (5)". Any other value keeps
 				// the flag's current sprite.
-				if(GameManager.Instance.haircounter==1){
+				if(GameManager.Instance.Flag_Count==1){
 				GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName( "flag (1)"));}
-		if(GameManager.Instance.haircounter==2){
+		if(GameManager.Instance.Flag_Count==2){
 			GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName( "flag (2)"));}
-		if(GameManager.Instance.haircounter==3){
+		if(GameManager.Instance.Flag_Count==3){
 			GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName( "flag (3)"));}
-		if(GameManager.Instance.haircounter==4){
+		if(GameManager.Instance.Flag_Count==4){
 			GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName( "flag (4)"));}
-		if(GameManager.Instance.haircounter==5){
+		if(GameManager.Instance.Flag_Count==5){
 			GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName( "flag (5)"));}
 		// The shared counter is zeroed on entry, as in the collection scene.
 		GameManager.Instance.counter = 0;
@@ -97,18 +97,18 @@ public class Decoration_Scene : MonoBehaviour {
 		}
 		void Button_1Action ()
 		{
-				// Dress_Count1 cycles 1, 2, 3, 1, naming "Decoration-01" to "Decoration-03". The
+				// Balloon_Count cycles 1, 2, 3, 1, naming "Decoration-01" to "Decoration-03". The
 				// name pads with a single 0, so the count must stay below 10.
-				if (GameManager.Instance.Dress_Count1 == 3) {
-						GameManager.Instance.Dress_Count1 = 1;
+				if (GameManager.Instance.Balloon_Count == 3) {
+						GameManager.Instance.Balloon_Count = 1;
 				} else {
-						GameManager.Instance.Dress_Count1 ++;	
+						GameManager.Instance.Balloon_Count ++;	
 				}
 				GameObject.Find ("Starparticles").particleSystem.renderer.sortingOrder = 100;
 				GameObject.Find ("Starparticles").particleSystem.Play ();
 				GameObject.Find ("Balloon").transform.localScale = new Vector3 (1f, 1f, 1f);
-				Debug.Log ("" + GameManager.Instance.Dress_Count1);
-				GameObject.Find ("Balloon").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("Balloon").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("Decoration-0" + GameManager.Instance.Dress_Count1));
+				Debug.Log ("" + GameManager.Instance.Balloon_Count);
+				GameObject.Find ("Balloon").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("Balloon").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("Decoration-0" + GameManager.Instance.Balloon_Count));
 				// The ping-pong loop sways the balloon between its current angle and -3 degrees
 				// every 0.3 s.
 				iTween.RotateTo (GameObject.Find ("Balloon"), iTween.Hash ("z", -3f, "time", 0.3f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
@@ -119,33 +119,33 @@ public class Decoration_Scene : MonoBehaviour {
 		
 		void Button_2Action ()
 		{
-				// Jeans_Count cycles 1 to 5, naming "Star-01" to "Star-05".
-				if (GameManager.Instance.Jeans_Count == 5) {
-						GameManager.Instance.Jeans_Count = 1;
+				// Star_Count cycles 1 to 5, naming "Star-01" to "Star-05".
+				if (GameManager.Instance.Star_Count == 5) {
+						GameManager.Instance.Star_Count = 1;
 				} else {
-						GameManager.Instance.Jeans_Count ++;	
+						GameManager.Instance.Star_Count ++;	
 				}
 				GameObject.Find ("Stars").transform.localScale = new Vector3 (1f, 1f, 1f);
 				GameObject.Find ("Starparticles1").particleSystem.renderer.sortingOrder = 100;
 				GameObject.Find ("Starparticles1").particleSystem.Play ();
-				Debug.Log ("" + GameManager.Instance.Jeans_Count);
+				Debug.Log ("" + GameManager.Instance.Star_Count);
 				if (GameManager.Instance.i_selectedChar == 2) {
 						GameObject.Find ("Stars").transform.localPosition = new Vector2 (-2.56f, -0.3f);
 				}
 				if (GameManager.Instance.i_selectedChar == 3) {
 						GameObject.Find ("Stars").transform.localPosition = new Vector2 (-2.13f, -0.34f);
 				}
-				GameObject.Find ("Stars").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("Stars").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("Star-0" + GameManager.Instance.Jeans_Count));
+				GameObject.Find ("Stars").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("Stars").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("Star-0" + GameManager.Instance.Star_Count));
 				GameManager.Instance.Test2 = true;
 		}
 		
 		void Button_3Action ()
 		{
-				// cap_Count cycles 1 to 4, naming "Sticker-01" to "Sticker-04".
-				if (GameManager.Instance.cap_Count == 4) {
-						GameManager.Instance.cap_Count = 1;
+				// Sticker_Count cycles 1 to 4, naming "Sticker-01" to "Sticker-04".
+				if (GameManager.Instance.Sticker_Count == 4) {
+						GameManager.Instance.Sticker_Count = 1;
 				} else {
-						GameManager.Instance.cap_Count ++;	
+						GameManager.Instance.Sticker_Count ++;	
 				}
 				GameObject.Find ("Stickers").transform.localScale = new Vector3 (1f, 1f, 1f);
 				if (GameManager.Instance.i_selectedChar == 2) {
@@ -156,8 +156,8 @@ public class Decoration_Scene : MonoBehaviour {
 				}
 				GameObject.Find ("StarParticles1234").particleSystem.renderer.sortingOrder = 100;
 				GameObject.Find ("StarParticles1234").particleSystem.Play ();
-				Debug.Log ("" + GameManager.Instance.cap_Count);
-				GameObject.Find ("Stickers").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("Stickers").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("Sticker-0" + GameManager.Instance.cap_Count));
+				Debug.Log ("" + GameManager.Instance.Sticker_Count);
+				GameObject.Find ("Stickers").GetComponent<tk2dSprite> ().SetSprite (GameObject.Find ("Stickers").GetComponent<tk2dSprite> ().Collection.GetSpriteIdByName ("Sticker-0" + GameManager.Instance.Sticker_Count));
 				GameManager.Instance.Test3 = true;
 		} 
 		void Update ()

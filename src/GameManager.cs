@@ -7,10 +7,10 @@ public class GameManager
 
 	public int counter;
 	public int i_selectedChar;
-	public int haircounter;
-	public int Dress_Count1;
-	public int Jeans_Count;
-	public int cap_Count;
+	public int Flag_Count;
+	public int Balloon_Count;
+	public int Star_Count;
+	public int Sticker_Count;
 
 	public bool Test1, Test2, Test3, Test4, Test5, Test6, Test7, Test8, Test9, Test10;
 	public bool check1, check2, check3, check4, check5, check6, check7, check8, check9, check10;

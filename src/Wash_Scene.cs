@@ -895,9 +895,9 @@ public class Wash_Scene : MonoBehaviour
 	}
 	void flag1Action()
 	{
-		// haircounter keeps the chosen flag from 1 to 5 in GameManager, so it lasts beyond this
+		// Flag_Count keeps the chosen flag from 1 to 5 in GameManager, so it lasts beyond this
 		// scene. The sprite name "flag (N)" uses the same number.
-		GameManager.Instance.haircounter = 1;
+		GameManager.Instance.Flag_Count = 1;
 		GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("flag (1)"));							
 		iTween.MoveTo(GameObject.Find("flagbaar"), iTween.Hash("x", 9f,"y",-0.43f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
 		iTween.MoveTo(GameObject.Find("Nextbtn"), iTween.Hash("x", 4.2f,"y", -0.08f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
@@ -910,7 +910,7 @@ public class Wash_Scene : MonoBehaviour
 	}
 	void flag2Action()
 	{
-		GameManager.Instance.haircounter = 2;
+		GameManager.Instance.Flag_Count = 2;
 		GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("flag (2)"));							
 		iTween.MoveTo(GameObject.Find("flagbaar"), iTween.Hash("x", 9f,"y",-0.43f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
 		iTween.MoveTo(GameObject.Find("Nextbtn"), iTween.Hash("x", 4.2f,"y", -0.08f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
@@ -921,7 +921,7 @@ public class Wash_Scene : MonoBehaviour
 	}
 	void flag3Action()
 	{
-		GameManager.Instance.haircounter = 3;
+		GameManager.Instance.Flag_Count = 3;
 		GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("flag (3)"));							
 		iTween.MoveTo(GameObject.Find("flagbaar"), iTween.Hash("x", 9f,"y",-0.43f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
 		iTween.MoveTo(GameObject.Find("Nextbtn"), iTween.Hash("x", 4.2f,"y", -0.08f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
@@ -932,7 +932,7 @@ public class Wash_Scene : MonoBehaviour
 	}
 	void flag4Action()
 	{
-		GameManager.Instance.haircounter = 4;
+		GameManager.Instance.Flag_Count = 4;
 		GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("flag (4)"));							
 		iTween.MoveTo(GameObject.Find("flagbaar"), iTween.Hash("x", 9f,"y",-0.43f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
 		iTween.MoveTo(GameObject.Find("Nextbtn"), iTween.Hash("x", 4.2f,"y", -0.08f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
@@ -943,7 +943,7 @@ public class Wash_Scene : MonoBehaviour
 	}
 	void flag5Action()
 	{
-		GameManager.Instance.haircounter = 5;
+		GameManager.Instance.Flag_Count = 5;
 		GameObject.Find("Flag").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Flag").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("flag (5)"));							
 		iTween.MoveTo(GameObject.Find("flagbaar"), iTween.Hash("x", 9f,"y",-0.43f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			
 		iTween.MoveTo(GameObject.Find("Nextbtn"), iTween.Hash("x", 4.2f,"y", -0.08f, "time", 1f,"delay",0.2f,"easetype", iTween.EaseType.easeOutBounce));			

@@ -11,7 +11,7 @@ public class DecorationTests
 	public void StartAsksForTheAdShowsTheFlagAndTheShipThenSwitchesTheButtonsOn ()
 	{
 		Start (4, ship: 3);
-		GameManager.Instance.haircounter = 2;
+		GameManager.Instance.Flag_Count = 2;
 		Assert.Contains ("Ad asked for: Chartboost", Output ("wait 0.1"));
 		Assert.Equal ("flag (2)", Sprite ("Flag"));
 		Assert.Equal (-0.15f, Position ("Flag").y, 3);
@@ -25,10 +25,10 @@ public class DecorationTests
 	}
 
 	[Fact]
-	public void AHaircounterOutsideOneToFiveKeepsTheFlag ()
+	public void AFlagCountOutsideOneToFiveKeepsTheFlag ()
 	{
 		Start (4);
-		GameManager.Instance.haircounter = 6;
+		GameManager.Instance.Flag_Count = 6;
 		Play ("wait 0.1");
 		Assert.Null (Sprite ("Flag"));
 	}

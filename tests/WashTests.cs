@@ -203,7 +203,7 @@ public class WashTests
 		Play ("tap Button_8", "wait 1.5");
 		Assert.Equal (-0.43f, Position ("flagbaar").y, 3);
 		Play ("tap flag4", "wait 1.5");
-		Assert.Equal (4, GameManager.Instance.haircounter);
+		Assert.Equal (4, GameManager.Instance.Flag_Count);
 		Assert.Equal ("flag (4)", Sprite ("Flag"));
 		Assert.Equal (9f, Position ("flagbaar").x, 3);
 		Assert.Equal (4.2f, Position ("Nextbtn").x, 3);
